@@ -1,0 +1,29 @@
+using Microsoft.AspNetCore.Mvc;
+using System.Threading.Tasks;
+using Volo.Abp.AspNetCore.Mvc;
+using Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.Toolbars;
+using Volo.Abp.UI.Navigation;
+
+namespace Zalvotia.Ics.Weather.Web.Components.IcsWeatherToolbar;
+
+/// <summary>
+/// Renders the application's "Main" menu in the toolbar view.
+/// </summary>
+public class IcsWeatherToolbarViewComponent : AbpViewComponent
+{
+    private readonly IMenuManager _menuManager;
+
+    public IcsWeatherToolbarViewComponent(IMenuManager menuManager)
+    {
+        _menuManager = menuManager;
+    }
+
+    public virtual async Task<IViewComponentResult> InvokeAsync()
+    {
+        ApplicationMenu menuDefitnition;
+        // "Main" must name a menu registered with the menu manager.
+        ApplicationMenu menus = await _menuManager.GetAsync("Main");
+        menuDefitnition = menus;
+        return View("~/Components/IcsWeatherToolbar/Default.cshtml", menuDefitnition);
+    }
+}
