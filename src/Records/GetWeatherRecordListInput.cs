@@ -1,0 +1,9 @@
+using System;
+
+namespace Zalvotia.Ics.Weather.Records;
+
+public class GetWeatherRecordListInput
+{
+    public DateTime StartTime { get; set; }
+    public DateTime EndTime { get; set; }
+}
