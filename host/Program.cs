@@ -17,7 +17,8 @@ if (!Directory.Exists(libs))
     Process.Start(new ProcessStartInfo("npm", "install") { WorkingDirectory = builder.Environment.ContentRootPath })!.WaitForExit();
 }
 
-builder.Services.AddDbContext<WeatherDbContext>(options => options.UseSqlite(builder.Configuration.GetConnectionString("Default")));
+builder.Services.AddDbContext<WeatherDbContext>((services, options) =>
+    options.UseSqlite(services.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
 builder.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
     .AddCookie(options => options.LoginPath = "/Account/Login");
 var abpApplication = await builder.Services.AddApplicationAsync<WeatherWebModule>();

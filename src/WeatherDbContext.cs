@@ -17,8 +17,8 @@ public class WeatherDbContext(DbContextOptions<WeatherDbContext> options) : DbCo
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
-        modelBuilder.Entity<WeatherTideRecord>().OwnsMany(r => r.Items);
-        modelBuilder.Entity<WeatherWarningRecord>().OwnsMany(r => r.Items);
-        modelBuilder.Entity<WeatherTyphoonRecord>().OwnsMany(r => r.Items);
+        modelBuilder.Entity<WeatherTideRecord>().OwnsMany(r => r.Items, items => items.HasKey("Id"));
+        modelBuilder.Entity<WeatherWarningRecord>().OwnsMany(r => r.Items, items => items.HasKey("Id"));
+        modelBuilder.Entity<WeatherTyphoonRecord>().OwnsMany(r => r.Items, items => items.HasKey("Id"));
     }
 }
