@@ -39,7 +39,7 @@ app.MapGet("/Account/Login", async (HttpContext http, string? returnUrl) =>
     var signIn = app.Configuration.GetSection("SignIn");
     var claims = (signIn["Permissions"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries)
         .Select(permission => new Claim("Permission", permission))
-        .Append(new Claim(ClaimTypes.Name, signIn["UserName"] ?? "admin"));
+        .Append(new Claim(ClaimTypes.Name, signIn["UserName"]!));
     await http.SignInAsync(new ClaimsPrincipal(new ClaimsIdentity(claims, CookieAuthenticationDefaults.AuthenticationScheme)));
     return Results.LocalRedirect(returnUrl ?? "/");
 });

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
-using Zalvotia.Ics.Weather;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
