@@ -14,7 +14,7 @@ namespace Zalvotia.Ics.Weather.Web.Components.WeatherDaysWidget;
 [Widget(
     AutoInitialize = true,
     ScriptFiles = ["/Components/Weather/WeatherDaysWidget/index.js"],
-    StyleFiles = ["/Components/Weather/WeatherDaysWidget/index.css", "/libs/qweater/font/qweather-icons.css"])]
+    StyleFiles = ["/Components/Weather/WeatherDaysWidget/index.css", "/libs/qweather-icons/font/qweather-icons.css"])]
 public class WeatherDaysWidgetViewComponent : AbpViewComponent
 {
     public const string DefaultHeight = "14rem";
