@@ -20,10 +20,8 @@ public class IcsWeatherToolbarViewComponent : AbpViewComponent
 
     public virtual async Task<IViewComponentResult> InvokeAsync()
     {
-        ApplicationMenu menuDefitnition;
         // "Main" must name a menu registered with the menu manager.
-        ApplicationMenu menus = await _menuManager.GetAsync("Main");
-        menuDefitnition = menus;
-        return View("~/Components/IcsWeatherToolbar/Default.cshtml", menuDefitnition);
+        ApplicationMenu menu = await _menuManager.GetAsync("Main");
+        return View("~/Components/IcsWeatherToolbar/Default.cshtml", menu);
     }
 }
