@@ -39,9 +39,9 @@ public class EditModalModel : WeatherPageModel
     
     public virtual async Task<IActionResult> OnPostAsync()
     {
-        var createInput = ObjectMapper.Map<CreateEditWeatherAreaViewModel, CreateUpdateWeatherAreaDto>(ViewModel);
+        var updateInput = ObjectMapper.Map<CreateEditWeatherAreaViewModel, CreateUpdateWeatherAreaDto>(ViewModel);
         // The id comes from the bound property, not from the view model, which carries no id.
-        await _service.UpdateAsync(Id,createInput);
+        await _service.UpdateAsync(Id,updateInput);
         return NoContent();
     }
 }
